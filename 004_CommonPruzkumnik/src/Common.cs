@@ -209,11 +209,10 @@ namespace CommonPruzkumnik
                     return "";
                 }
             }
-            // This setter writes the backing field of JmenoAVerzeApp. The value read back here is
-            // always recomputed from the entry assembly.
+            // The value read back here is always recomputed from the entry assembly.
             set
             {
-                jmenoAVerzeApp = value;
+                jmenoVolajicihoModulu = value;
             }
 
         }
@@ -1196,9 +1195,9 @@ namespace CommonPruzkumnik
         {
             try
             {
-                // The loop runs at most maxDelkaRetezce - 1 times. "7" with 3 gives "007", but ""
-                // with 3 gives "00". A null input is returned as null.
-                for (int index = 0; index < maxDelkaRetezce - 1; index++)
+                // The loop runs at most maxDelkaRetezce times. "7" with 3 gives "007" and ""
+                // with 3 gives "000". A null input is returned as null.
+                for (int index = 0; index < maxDelkaRetezce; index++)
                 {
                     if (retezecNaPrednulovani.Length < maxDelkaRetezce)
                         retezecNaPrednulovani = "0" + retezecNaPrednulovani;

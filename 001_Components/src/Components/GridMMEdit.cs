@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using CommonPruzkumnik;
-using DBManager.DAL;
 using Components.Properties;
 
 namespace Components

@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using DBManager;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// The database of the tests: the SQL Server stand-in that .ci/run starts (PRUZKUMNIK_TEST_CONN).
+    /// </summary>
+    public static class Db
+    {
+        public static string ConnectionString
+        {
+            get
+            {
+                string conn = Environment.GetEnvironmentVariable("PRUZKUMNIK_TEST_CONN");
+                return string.IsNullOrEmpty(conn) ? "Server=127.0.0.1,14330;Database=DbPruzkumnik;UID=sa;PWD=sa" : conn;
+            }
+        }
+
+        public static SqlManager Manager()
+        {
+            return new SqlManager(ConnectionString);
+        }
+
+        public static DataTable Query(string sql)
+        {
+            DataTable dt = new DataTable();
+            Manager().Select(sql, ref dt);
+            return dt;
+        }
+
+        public static object Scalar(string sql)
+        {
+            DataTable dt = Query(sql);
+            return dt.Rows.Count > 0 ? dt.Rows[0][0] : null;
+        }
+
+        public static int Insert(string table, string idName, Dictionary<string, object> values)
+        {
+            Manager().Insert(values, table, idName);
+            return Convert.ToInt32(values["idActuallRow"]);
+        }
+    }
+
+    /// <summary>
+    /// Reaching into forms as a user would: private controls by name, and the modal windows a step opens.
+    /// </summary>
+    public static class Ui
+    {
+        public static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+                if (fi != null) return (T)fi.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        public static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .Invoke(owner, args);
+        }
+
+        public static void Pump()
+        {
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Shows a control in a form, so that its Load runs as in the program.
+        /// </summary>
+        public static Form Host(Control control)
+        {
+            Form form = new Form();
+            form.Size = new System.Drawing.Size(900, 600);
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            form.Show();
+            Pump();
+            return form;
+        }
+
+        /// <summary>
+        /// Runs a step that opens modal windows; each one is handed to onWindow, which must close it.
+        /// Returns the message box texts and window titles seen.
+        /// </summary>
+        public static List<string> WithDialogs(Action step, Action<Form> onWindow)
+        {
+            List<string> seen = new List<string>();
+            HashSet<Form> before = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms) before.Add(f);
+            HashSet<Form> handled = new HashSet<Form>();
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(OpenForms()))
+                {
+                    if (before.Contains(f) || handled.Contains(f) || !f.Visible) continue;
+                    handled.Add(f);
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    seen.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                    onWindow(f);
+                }
+            };
+            timer.Start();
+            try { step(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        /// <summary>
+        /// Runs a step and answers every message box it shows with the given button.
+        /// </summary>
+        public static List<string> Answering(DialogResult answer, Action step)
+        {
+            return WithDialogs(step, delegate(Form f) { f.DialogResult = answer; f.Close(); });
+        }
+
+        private static List<Form> OpenForms()
+        {
+            List<Form> list = new List<Form>();
+            foreach (Form f in Application.OpenForms) list.Add(f);
+            return list;
+        }
+    }
+}
