@@ -276,7 +276,7 @@ namespace Pruzkumnik
         {
             if (processManagerPruzkumnik == null || processManagerPruzkumnik.HasExited)
             {
-                string arguments = "connString=" + Program.ConnectionString;
+                string arguments = "-connString=" + Program.ConnectionString;
                 processManagerPruzkumnik = null;
                 processManagerPruzkumnik = Process.Start("ManagerPruzkumnik.exe", arguments);
             }
