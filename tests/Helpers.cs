@@ -69,6 +69,19 @@ namespace Tests
                 .Invoke(owner, args);
         }
 
+        /// <summary>
+        /// Raises a control's event the way Windows Forms does, through its protected On... method.
+        /// </summary>
+        public static void Raise(object control, string onMethod, EventArgs args)
+        {
+            for (Type t = control.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo mi = t.GetMethod(onMethod, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly, null, new Type[] { args.GetType() }, null);
+                if (mi != null) { mi.Invoke(control, new object[] { args }); return; }
+            }
+            throw new MissingMethodException(control.GetType().Name, onMethod);
+        }
+
         public static void Pump()
         {
             for (int i = 0; i < 5; i++) Application.DoEvents();
@@ -122,7 +135,15 @@ namespace Tests
         /// </summary>
         public static List<string> Answering(DialogResult answer, Action step)
         {
-            return WithDialogs(step, delegate(Form f) { f.DialogResult = answer; f.Close(); });
+            return WithDialogs(step, delegate(Form f)
+            {
+                FieldInfo buttons = f.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (buttons != null)
+                    foreach (Button b in (Button[])buttons.GetValue(f))
+                        if (b != null && (b.DialogResult == answer || b.Text.Replace("&", "") == answer.ToString())) { b.PerformClick(); return; }
+                f.DialogResult = answer;
+                f.Close();
+            });
         }
 
         private static List<Form> OpenForms()

@@ -56,7 +56,10 @@ namespace Pruzkumnik
                     }
                 }
                 //vymažeme větev
+                //(pod Mono by mazání vybraného uzlu vybralo a otevřelo jiný modul)
+                treeViewAktualniVetev.AfterSelect -= new TreeViewEventHandler(treeViewAktualniVetev_AfterSelect);
                 treeViewAktualniVetev.Nodes.Clear();
+                treeViewAktualniVetev.AfterSelect += new TreeViewEventHandler(treeViewAktualniVetev_AfterSelect);
             }
             catch (Exception ex)
             {
@@ -77,7 +80,9 @@ namespace Pruzkumnik
                 UseModul(modul);
 
                 //zobrazení vybraneho modulu v treeView
+                treeViewAktualniVetev.AfterSelect -= new TreeViewEventHandler(treeViewAktualniVetev_AfterSelect);
                 treeViewAktualniVetev.Nodes.Clear();
+                treeViewAktualniVetev.AfterSelect += new TreeViewEventHandler(treeViewAktualniVetev_AfterSelect);
                 TreeNode treeNode = Modul.GetTreeNodeIdModul(lstTreeNode, modul.IdModul);
                 foreach (TreeNode node in treeNode.Nodes)
                 {

@@ -357,6 +357,8 @@ namespace Pruzkumnik
         {
             try
             {
+                // Pod Mono vyvolá AcceptChanges tuto událost znovu, proto se po dobu uložení odpojí
+                grid.Grid.CellValueChanged -= new DataGridViewCellEventHandler(Grid_CellValueChanged);
                 // Natahnu jmeno editovaneho sloupce
                 string columnName = grid.Grid.Columns[e.ColumnIndex].Name;
                 // Natahnu hodnotu
@@ -383,6 +385,7 @@ namespace Pruzkumnik
             }
             finally
             {
+                grid.Grid.CellValueChanged += new DataGridViewCellEventHandler(Grid_CellValueChanged);
                 Cursor = Cursors.Default;
             }
         }

@@ -284,8 +284,9 @@ namespace PelvaRen
 		}
 		private void gridBoth_KeyUp(object sender, KeyEventArgs e)
 		{
-			// Key value 107 is the numeric keypad plus key.
-			if (e.Modifiers == Keys.Control && e.KeyValue == 107)
+			// Keys.Add (key value 107) is the numeric keypad plus key. Under Mono KeyValue also
+			// carries the modifier bits, so the key code is compared.
+			if (e.Modifiers == Keys.Control && e.KeyCode == Keys.Add)
 				//[Ctrl]+[+] 
 			{
 				SetOptimalColumnWidth();
