@@ -18,6 +18,25 @@ namespace Tests
 
     public class CommonTests
     {
+        private static string Parameter(string arguments)
+        {
+            System.Diagnostics.ProcessStartInfo start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tests.exe") + "\" " + arguments);
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            System.Diagnostics.Process process = System.Diagnostics.Process.Start(start);
+            string output = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            return output;
+        }
+
+        [Fact]
+        public void CommandLineParameterIsFoundInAnyCaseAndEndsAtTheNextSwitch()
+        {
+            Assert.Equal("uk", Parameter("lang -Lang=uk -x=1"));
+            Assert.Equal("Server=127.0.0.1,1;Database=Db;UID=sa;PWD=a-b", Parameter("connString -connString=Server=127.0.0.1,1;Database=Db;UID=sa;PWD=a-b"));
+            Assert.Equal("", Parameter("connString -lang=uk"));
+        }
+
         [Fact]
         public void CzechAmountIsGroupedByThousandsAndReadsBack()
         {
