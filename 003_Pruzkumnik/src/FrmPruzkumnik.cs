@@ -291,6 +291,8 @@ namespace Pruzkumnik
         {
             this.Visible = false;
             Application.DoEvents();
+            // zavřením se odhlášení zapíše ve FormClosed (Restart pod Mono vyvolá jen FormClosing)
+            this.Close();
             Application.Restart();
         }
 

@@ -53,8 +53,9 @@ namespace ManagerPruzkumnik
             // before the restart begins.
             this.Visible = false;
             Application.DoEvents();
-            // Restart closes the open forms, so FormClosed also runs here and the logout is
-            // recorded before the new instance starts.
+            // The form is closed first, so FormClosed records the logout before the new instance
+            // starts (Mono's Restart raises only FormClosing).
+            this.Close();
             Application.Restart();
         }
 
