@@ -41,6 +41,22 @@ namespace Tests
             return dt.Rows.Count > 0 ? dt.Rows[0][0] : null;
         }
 
+        public static long Count(string table, string where)
+        {
+            return Convert.ToInt64(Scalar("select count(*) from " + table + " where " + where));
+        }
+
+        /// <summary>
+        /// The seed user Tester with his role, as the programs hold him after the login.
+        /// </summary>
+        public static CommonPruzkumnik.User Tester()
+        {
+            CommonPruzkumnik.User user = new CommonPruzkumnik.User();
+            user.IdUser = 1;
+            user.IdRole = 1;
+            return user;
+        }
+
         public static int Insert(string table, string idName, Dictionary<string, object> values)
         {
             Manager().Insert(values, table, idName);

@@ -20,10 +20,7 @@ namespace Tests
         public ManagerTests()
         {
             ManagerPruzkumnik.Program.SqlManager = Db.Manager();
-            User user = new User();
-            user.IdUser = 1;
-            user.IdRole = 1;
-            ManagerPruzkumnik.Program.User = user;
+            ManagerPruzkumnik.Program.User = Db.Tester();
         }
 
         /// <summary>
@@ -150,8 +147,8 @@ namespace Tests
             tree.SelectedNode = Find(tree.Nodes, name + " upraven");
             List<string> messages = Ui.Answering(DialogResult.Yes, () => Ui.Field<ToolStripMenuItem>(uc, "btnStripSmazat").PerformClick());
             Assert.Single(messages);
-            Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from Modul where idModul = " + idModul)));
-            Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from Rights where idModul = " + idModul)));
+            Assert.Equal(0L, Db.Count("Modul", "idModul = " + idModul));
+            Assert.Equal(0L, Db.Count("Rights", "idModul = " + idModul));
             Assert.Null(Find(tree.Nodes, name + " upraven"));
             form.Close();
         }
@@ -208,8 +205,8 @@ namespace Tests
 
             gridRole.Rows[RowOf(gridRole, "idRole", idRole.ToString())].Selected = true;
             Assert.Single(Ui.Answering(DialogResult.Yes, () => Ui.Field<ToolStripMenuItem>(uc, "btnStripSmazat").PerformClick()));
-            Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from Role where idRole = " + idRole)));
-            Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from Rights where idRole = " + idRole)));
+            Assert.Equal(0L, Db.Count("Role", "idRole = " + idRole));
+            Assert.Equal(0L, Db.Count("Rights", "idRole = " + idRole));
             Assert.Equal(-1, RowOf(gridRole, "idRole", idRole.ToString()));
             form.Close();
         }
@@ -227,7 +224,7 @@ namespace Tests
             List<string> messages = Ui.Answering(DialogResult.Yes, () => Ui.Field<ToolStripMenuItem>(uc, "btnStripSmazat").PerformClick());
             Assert.Equal(2, messages.Count);
             Assert.EndsWith("přiřazena k těmto uživatelům: a" + unique + ", b" + unique, messages[1]);
-            Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from Role where idRole = " + idRole)));
+            Assert.Equal(1L, Db.Count("Role", "idRole = " + idRole));
             form.Close();
         }
 

@@ -17,10 +17,7 @@ namespace Tests
         public PruzkumnikTests()
         {
             Pruzkumnik.Program.SqlManager = Db.Manager();
-            User user = new User();
-            user.IdUser = 1;
-            user.IdRole = 1;
-            Pruzkumnik.Program.User = user;
+            Pruzkumnik.Program.User = Db.Tester();
         }
 
         private static int NewZbozi(string nazev)
@@ -265,7 +262,7 @@ namespace Tests
             grid.Rows[RowOf(grid, id)].Selected = true;
             messages = Ui.Answering(DialogResult.OK, () => Click(uc, "btnStripSmazat"));
             Assert.Single(messages);
-            Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from Zbozi where idZbozi = " + id)));
+            Assert.Equal(1L, Db.Count("Zbozi", "idZbozi = " + id));
 
             grid.ClearSelection();
             grid.Rows[RowOf(grid, id)].Selected = true;
@@ -297,12 +294,12 @@ namespace Tests
             Click(uc, "btnStripNovy");
             Assert.Equal(count + 1, grid.Rows.Count);
             int id = Convert.ToInt32(grid.Rows[grid.Rows.Count - 1].Cells["idZbozi"].Value);
-            Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from Zbozi where idZbozi = " + id)));
+            Assert.Equal(1L, Db.Count("Zbozi", "idZbozi = " + id));
 
             grid.ClearSelection();
             grid.Rows[RowOf(grid, id)].Selected = true;
             Click(uc, "btnStripSmazat");
-            Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from Zbozi where idZbozi = " + id)));
+            Assert.Equal(0L, Db.Count("Zbozi", "idZbozi = " + id));
             Assert.Equal(-1, RowOf(grid, id));
             form.Close();
         }
@@ -324,7 +321,7 @@ namespace Tests
             List<string> messages = Ui.Answering(DialogResult.OK, () => Click(uc, "btnStripSmazat"));
             Assert.Single(messages);
             Assert.StartsWith("Není možné smazat identifikátor řádku.", messages[0]);
-            Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from Zbozi where idZbozi = " + id)));
+            Assert.Equal(1L, Db.Count("Zbozi", "idZbozi = " + id));
             form.Close();
         }
 

@@ -14,7 +14,7 @@ namespace CommonPruzkumnik
         /// <summary>
         /// Cesta k logu - Log.txt ve složce aplikace
         /// </summary>
-        public static string CestaLogu
+        private static string CestaLogu
         {
             get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log.txt"); }
         }
