@@ -53,7 +53,7 @@ namespace PelvaRen
 			this.grid.Margin = new System.Windows.Forms.Padding(0);
 			this.grid.Name = "grid";
 			this.grid.ReadOnly = true;
-			this.grid.RowTemplate.Height = 18;
+			this.grid.RowTemplate.Height = 20;
 			this.grid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.grid.Size = new System.Drawing.Size(221, 58);
 			this.grid.TabIndex = 0;
