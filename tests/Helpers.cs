@@ -86,6 +86,17 @@ namespace Tests
         }
 
         /// <summary>
+        /// Presses a key in a control as the message loop hands it on: the control, its parents and
+        /// the grid that owns an editing control process it before it is dispatched.
+        /// </summary>
+        public static void Key(Control control, Keys key)
+        {
+            Message m = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            control.PreProcessControlMessage(ref m);
+            Pump();
+        }
+
+        /// <summary>
         /// Raises a control's event the way Windows Forms does, through its protected On... method.
         /// </summary>
         public static void Raise(object control, string onMethod, EventArgs args)

@@ -230,6 +230,7 @@ namespace Tests
         public void P5_EditLocksSavesAndUnlocks()
         {
             int id = NewZbozi("Puvodni");
+            NewZbozi("Dalsi");
             Form form;
             UCSpravceDat uc = OpenZbozi(out form);
             DataGridView grid = Grid(uc);
@@ -237,10 +238,27 @@ namespace Tests
             Assert.True(grid.BeginEdit(true));
             Assert.Equal(true, Lock(id));
             grid.EditingControl.Text = "Upraveny";
-            grid.EndEdit();
-            Ui.Pump();
+            Ui.Key(grid.EditingControl, Keys.Enter);
             Assert.Equal("Upraveny", Db.Scalar("select nazev from Zbozi where idZbozi = " + id));
             Assert.Equal(false, Lock(id));
+            form.Close();
+        }
+
+        [Fact]
+        public void P5_EscapeCancelsTheEditAndUnlocks()
+        {
+            int id = NewZbozi("Puvodni");
+            Form form;
+            UCSpravceDat uc = OpenZbozi(out form);
+            DataGridView grid = Grid(uc);
+            grid.CurrentCell = grid["nazev", RowOf(grid, id)];
+            Assert.True(grid.BeginEdit(true));
+            grid.EditingControl.Text = "Zruseny";
+            Ui.Key(grid.EditingControl, Keys.Escape);
+            Assert.False(grid.IsCurrentCellInEditMode);
+            Assert.Equal("Puvodni", Db.Scalar("select nazev from Zbozi where idZbozi = " + id));
+            Assert.Equal(false, Lock(id));
+            Assert.True(grid.BeginEdit(true));
             form.Close();
         }
 

@@ -348,6 +348,22 @@ namespace Pruzkumnik
         }
 
         /// <summary>
+        /// Zpracovani klaves pred gridem
+        /// Pod Mono zruseni editace klavesou Escape nevyvola CellEndEdit, proto se radek odemkne zde
+        /// </summary>
+        /// <param name="msg">zprava klavesy</param>
+        /// <param name="keyData">stisknuta klavesa</param>
+        /// <returns></returns>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            // Pokud se rusi editace bunky, odemknu jeji radek
+            if (keyData == Keys.Escape && grid.Grid.IsCurrentCellInEditMode)
+                UnLockRow(grid.Grid.CurrentRow);
+
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        /// <summary>
         /// Procedura zmeny bunky Grid
         /// vemu svisle A vodorovne oznaceni bunky po zmene a ulozim do databáze
         /// </summary>
@@ -357,8 +373,6 @@ namespace Pruzkumnik
         {
             try
             {
-                // Pod Mono vyvolá AcceptChanges tuto událost znovu, proto se po dobu uložení odpojí
-                grid.Grid.CellValueChanged -= new DataGridViewCellEventHandler(Grid_CellValueChanged);
                 // Natahnu jmeno editovaneho sloupce
                 string columnName = grid.Grid.Columns[e.ColumnIndex].Name;
                 // Natahnu hodnotu
@@ -376,7 +390,7 @@ namespace Pruzkumnik
 
                     // Pokud ok
                     if (res)
-                        dtTbl.AcceptChanges();
+                        ((DataRowView)grid.Grid.Rows[e.RowIndex].DataBoundItem).Row.AcceptChanges();
                 }
             }
             catch (Exception ex)
@@ -385,7 +399,6 @@ namespace Pruzkumnik
             }
             finally
             {
-                grid.Grid.CellValueChanged += new DataGridViewCellEventHandler(Grid_CellValueChanged);
                 Cursor = Cursors.Default;
             }
         }
