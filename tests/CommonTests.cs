@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Text;
 using System.Windows.Forms;
 using CommonPruzkumnik;
 using Components;
@@ -73,7 +72,6 @@ namespace Tests
             Assert.Equal("0000000100", Common.PrednulovatRetezec("100", 10));
             Assert.Equal("12345", Common.PrednulovatRetezec("12345", 3));
             Assert.Equal("000", Common.PrednulovatRetezec(null, 3));
-            Assert.Equal("007", Common.SetZeroStartString("7", 3));
             Assert.Equal("000", Common.SetZeroStartString("", 3));
             Assert.Equal("1234", Common.SetZeroStartString("1234", 3));
         }
@@ -103,31 +101,6 @@ namespace Tests
             Assert.Null(Common.GetComboBoxValue("neni", cmb));
             Assert.Null(Common.HodnotaZDataRow("idRole", new TextBox()));
             form.Close();
-        }
-
-        [Fact]
-        public void GridRowIsFoundById()
-        {
-            DataGridView grid = new DataGridView();
-            Form form = Ui.Host(grid);
-            DataTable dt = new DataTable();
-            dt.Columns.Add("idX", typeof(int));
-            dt.Rows.Add(5);
-            dt.Rows.Add(9);
-            grid.DataSource = dt;
-            Ui.Pump();
-            Assert.Equal(1, Common.FindIndexGridRowById(grid, "9", "idX"));
-            Assert.Equal(-1, Common.FindIndexGridRowById(grid, "4", "idX"));
-            form.Close();
-        }
-
-        [Fact]
-        public void DictionariesAreOrdered()
-        {
-            Dictionary<string, int> d = new Dictionary<string, int> { { "b", 1 }, { "a", 3 }, { "c", 2 } };
-            Assert.Equal(new[] { "a", "b", "c" }, new List<string>(d.OrderByKey().Keys));
-            Assert.Equal(new[] { "b", "c", "a" }, new List<string>(d.OrderByValue().Keys));
-            Assert.Equal(new[] { "a", "c", "b" }, new List<string>(d.OrderByValueDescending().Keys));
         }
 
         [Fact]

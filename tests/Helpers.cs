@@ -10,40 +10,38 @@ using DBManager;
 namespace Tests
 {
     /// <summary>
-    /// The database of the tests: the SQL Server stand-in that .ci/run starts (PRUZKUMNIK_TEST_CONN).
+    /// The database of the tests: the SQL Server stand-in that .ci/run starts.
     /// </summary>
     public static class Db
     {
-        public static string ConnectionString
-        {
-            get
-            {
-                string conn = Environment.GetEnvironmentVariable("PRUZKUMNIK_TEST_CONN");
-                return string.IsNullOrEmpty(conn) ? "Server=127.0.0.1,14330;Database=DbPruzkumnik;UID=sa;PWD=sa" : conn;
-            }
-        }
+        public const string ConnectionString = "Server=127.0.0.1,14330;Database=DbPruzkumnik;UID=sa;PWD=sa";
 
         public static SqlManager Manager()
         {
             return new SqlManager(ConnectionString);
         }
 
-        public static DataTable Query(string sql)
+        /// <summary>
+        /// A query whose one value is passed as the parameter @value.
+        /// </summary>
+        public static DataTable Query(string sql, object value)
         {
+            Dictionary<string, object> parametry = new Dictionary<string, object>();
+            parametry.Add("@value", value);
             DataTable dt = new DataTable();
-            Manager().Select(sql, ref dt);
+            Manager().Select(sql, ref dt, parametry);
             return dt;
         }
 
-        public static object Scalar(string sql)
+        public static object Scalar(string sql, object value)
         {
-            DataTable dt = Query(sql);
+            DataTable dt = Query(sql, value);
             return dt.Rows.Count > 0 ? dt.Rows[0][0] : null;
         }
 
-        public static long Count(string table, string where)
+        public static long Count(string table, string column, object value)
         {
-            return Convert.ToInt64(Scalar("select count(*) from " + table + " where " + where));
+            return Convert.ToInt64(Scalar("select count(*) from " + table + " where " + column + " = @value", value));
         }
 
         /// <summary>
@@ -77,12 +75,6 @@ namespace Tests
                 if (fi != null) return (T)fi.GetValue(owner);
             }
             throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        public static object Call(object owner, string method, params object[] args)
-        {
-            return owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
-                .Invoke(owner, args);
         }
 
         /// <summary>

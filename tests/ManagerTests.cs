@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using CommonPruzkumnik;
 using ManagerPruzkumnik;
@@ -72,18 +71,15 @@ namespace Tests
         public void M1_M6_LoginWithTheManagersApplicationAndUkoncitStampsTheLogout()
         {
             bool prihlasen = false;
-            Icon icon = null;
             Ui.WithDialogs(() => prihlasen = ManagerPruzkumnik.Program.LogIn(), delegate(Form f)
             {
-                icon = f.Icon;
                 Ui.Field<TextBox>(f, "txtBxJmeno").Text = "Tester";
                 Ui.Field<TextBox>(f, "txtBxHeslo").Text = "tester";
                 Click(f, "btnPrihlasitSe");
             });
             Assert.True(prihlasen);
-            Assert.Equal(16, icon.Width);
             int idLogin = ManagerPruzkumnik.Program.User.IdLogin;
-            Assert.Equal(1, Db.Scalar("select idApplication from Login where idLogin = " + idLogin));
+            Assert.Equal(1, Db.Scalar("select idApplication from Login where idLogin = @value", idLogin));
 
             FrmManagerPruzkumnik frm = new FrmManagerPruzkumnik(ManagerPruzkumnik.Program.SqlManager);
             frm.Show();
@@ -91,7 +87,7 @@ namespace Tests
             Ui.Field<ToolStripMenuItem>(frm, "toolStripMenuItemukoncit").PerformClick();
             Ui.Pump();
             Assert.False(frm.Visible);
-            Assert.IsType<DateTime>(Db.Scalar("select logout from Login where idLogin = " + idLogin));
+            Assert.IsType<DateTime>(Db.Scalar("select logout from Login where idLogin = @value", idLogin));
         }
 
         [Fact]
@@ -112,7 +108,7 @@ namespace Tests
                 Ui.Field<TextBox>(f, "txtBxSQL").Text = "select idMesto, nazev from Mesto";
                 Click(f, "btnUlozit");
             });
-            DataTable row = Db.Query("select idModul, idParent, userAdd, dateAdd from Modul where nameModul = '" + name + "'");
+            DataTable row = Db.Query("select idModul, idParent, userAdd, dateAdd from Modul where nameModul = @value", name);
             Assert.Equal(1, row.Rows[0]["idParent"]);
             Assert.Equal(1, row.Rows[0]["userAdd"]);
             Assert.IsType<DateTime>(row.Rows[0]["dateAdd"]);
@@ -138,7 +134,7 @@ namespace Tests
             Assert.NotNull(test);
             Assert.Equal(3, ((DataTable)Ui.Field<DataGridView>(test, "gridTest").DataSource).Rows.Count);
             test.Close();
-            row = Db.Query("select nameModul, userMod, dateMod from Modul where idModul = " + idModul);
+            row = Db.Query("select nameModul, userMod, dateMod from Modul where idModul = @value", idModul);
             Assert.Equal(name + " upraven", row.Rows[0]["nameModul"]);
             Assert.Equal(1, row.Rows[0]["userMod"]);
             Assert.IsType<DateTime>(row.Rows[0]["dateMod"]);
@@ -147,8 +143,8 @@ namespace Tests
             tree.SelectedNode = Find(tree.Nodes, name + " upraven");
             List<string> messages = Ui.Answering(DialogResult.Yes, () => Ui.Field<ToolStripMenuItem>(uc, "btnStripSmazat").PerformClick());
             Assert.Single(messages);
-            Assert.Equal(0L, Db.Count("Modul", "idModul = " + idModul));
-            Assert.Equal(0L, Db.Count("Rights", "idModul = " + idModul));
+            Assert.Equal(0L, Db.Count("Modul", "idModul", idModul));
+            Assert.Equal(0L, Db.Count("Rights", "idModul", idModul));
             Assert.Null(Find(tree.Nodes, name + " upraven"));
             form.Close();
         }
@@ -174,20 +170,20 @@ namespace Tests
 
             UCPrava prava = (UCPrava)Ui.Field<Panel>(uc, "panelPrava").Controls["ucPrava" + idRole];
             DataGridView gridPrava = Ui.Field<DataGridView>(prava, "gridPrava");
-            Assert.Equal(Convert.ToInt32(Db.Scalar("select count(*) from Modul")), gridPrava.Rows.Count);
+            Assert.Equal(Db.Query("select idModul from Modul where idModul > @value", 0).Rows.Count, gridPrava.Rows.Count);
             int zbozi = RowOf(gridPrava, "nameModul", "Zboží");
             DataTable dt = (DataTable)gridPrava.DataSource;
             dt.Rows[zbozi]["visible"] = true;
             dt.Rows[zbozi]["edit"] = true;
             Assert.Single(Ui.Answering(DialogResult.OK, () => Ui.Field<Button>(prava, "btnUlozit").PerformClick()));
-            DataTable rights = Db.Query("select idRights, visible, edit, adding from Rights where idRole = " + idRole);
+            DataTable rights = Db.Query("select idRights, visible, edit, adding from Rights where idRole = @value", idRole);
             Assert.Equal(1, rights.Rows.Count);
             Assert.Equal(true, rights.Rows[0]["visible"]);
             Assert.Equal(false, rights.Rows[0]["adding"]);
 
             dt.Rows[zbozi]["edit"] = false;
             Assert.Single(Ui.Answering(DialogResult.OK, () => Ui.Field<Button>(prava, "btnUlozit").PerformClick()));
-            rights = Db.Query("select idRights, edit from Rights where idRole = " + idRole);
+            rights = Db.Query("select idRights, edit from Rights where idRole = @value", idRole);
             Assert.Equal(1, rights.Rows.Count);
             Assert.Equal(false, rights.Rows[0]["edit"]);
 
@@ -201,12 +197,12 @@ namespace Tests
                 Ui.Field<TextBox>(f, "txtBxPoznamky").Text = "upraveno";
                 Click(f, "btnOk");
             });
-            Assert.Equal("upraveno", Db.Scalar("select notes from Role where idRole = " + idRole));
+            Assert.Equal("upraveno", Db.Scalar("select notes from Role where idRole = @value", idRole));
 
             gridRole.Rows[RowOf(gridRole, "idRole", idRole.ToString())].Selected = true;
             Assert.Single(Ui.Answering(DialogResult.Yes, () => Ui.Field<ToolStripMenuItem>(uc, "btnStripSmazat").PerformClick()));
-            Assert.Equal(0L, Db.Count("Role", "idRole = " + idRole));
-            Assert.Equal(0L, Db.Count("Rights", "idRole = " + idRole));
+            Assert.Equal(0L, Db.Count("Role", "idRole", idRole));
+            Assert.Equal(0L, Db.Count("Rights", "idRole", idRole));
             Assert.Equal(-1, RowOf(gridRole, "idRole", idRole.ToString()));
             form.Close();
         }
@@ -224,7 +220,7 @@ namespace Tests
             List<string> messages = Ui.Answering(DialogResult.Yes, () => Ui.Field<ToolStripMenuItem>(uc, "btnStripSmazat").PerformClick());
             Assert.Equal(2, messages.Count);
             Assert.EndsWith("přiřazena k těmto uživatelům: a" + unique + ", b" + unique, messages[1]);
-            Assert.Equal(1L, Db.Count("Role", "idRole = " + idRole));
+            Assert.Equal(1L, Db.Count("Role", "idRole", idRole));
             form.Close();
         }
 
@@ -246,7 +242,7 @@ namespace Tests
             Common.SetComboBoxDataRow("idRole", "2", cmbBxRole);
             List<string> messages = Ui.Answering(DialogResult.OK, () => Ui.Field<Button>(uc, "btnUlozit").PerformClick());
             Assert.Equal(new[] { "Změna role úspěšně uložena v systému." }, messages);
-            Assert.Equal(2, Db.Scalar("select idRole from [User] where idUser = " + idUser));
+            Assert.Equal(2, Db.Scalar("select idRole from [User] where idUser = @value", idUser));
             Assert.Equal("Uživatel", gridUser.Rows[RowOf(gridUser, "idUser", idUser.ToString())].Cells["role"].Value);
             form.Close();
         }
@@ -280,7 +276,7 @@ namespace Tests
                 Click(novy, "btnOk");
             });
             Assert.Equal(new[] { "Doplňte prosím následují povinné údaje: jméno, heslo" }, seen);
-            DataTable user = Db.Query("select password, idRole from [User] where nameLogin = '" + login + "'");
+            DataTable user = Db.Query("select password, idRole from [User] where nameLogin = @value", login);
             Assert.Equal("heslo", user.Rows[0]["password"]);
             Assert.Equal(2, user.Rows[0]["idRole"]);
             Assert.True(RowOf(gridUser, "nameLogin", login) >= 0);

@@ -59,7 +59,12 @@ namespace Tests
 
         private static object Lock(int id)
         {
-            return Db.Scalar("select [lock] from Zbozi where idZbozi = " + id);
+            return Db.Scalar("select [lock] from Zbozi where idZbozi = @value", id);
+        }
+
+        private static object Nazev(int id)
+        {
+            return Db.Scalar("select nazev from Zbozi where idZbozi = @value", id);
         }
 
         [Fact]
@@ -75,7 +80,7 @@ namespace Tests
             Assert.True(prihlasen);
             User user = Pruzkumnik.Program.User;
             Assert.Equal(1, user.IdUser);
-            DataTable login = Db.Query("select idUser, idApplication, logout from Login where idLogin = " + user.IdLogin);
+            DataTable login = Db.Query("select idUser, idApplication, logout from Login where idLogin = @value", user.IdLogin);
             Assert.Equal(2, login.Rows[0]["idApplication"]);
             Assert.Equal(DBNull.Value, login.Rows[0]["logout"]);
 
@@ -85,7 +90,7 @@ namespace Tests
             Ui.Field<ToolStripMenuItem>(frm, "menuUkoncit").PerformClick();
             Ui.Pump();
             Assert.False(frm.Visible);
-            Assert.IsType<DateTime>(Db.Scalar("select logout from Login where idLogin = " + user.IdLogin));
+            Assert.IsType<DateTime>(Db.Scalar("select logout from Login where idLogin = @value", user.IdLogin));
         }
 
         [Fact]
@@ -153,7 +158,7 @@ namespace Tests
             Assert.True(File.Exists(soubor));
             Assert.Equal(0, Ui.Field<TabControl>(frm, "tabControlGrid").TabPages.Count);
             frm.Close();
-            Db.Manager().UpdateOrInsert("delete from Modul where nameModul = 'Spustit'");
+            Db.Manager().UpdateOrInsert("delete from Modul where nameModul = @nameModul", new Dictionary<string, object> { { "@nameModul", "Spustit" } });
         }
 
         [Fact]
@@ -239,24 +244,15 @@ namespace Tests
             Assert.Equal(true, Lock(id));
             grid.EditingControl.Text = "Upraveny";
             Ui.Key(grid.EditingControl, Keys.Enter);
-            Assert.Equal("Upraveny", Db.Scalar("select nazev from Zbozi where idZbozi = " + id));
+            Assert.Equal("Upraveny", Nazev(id));
             Assert.Equal(false, Lock(id));
-            form.Close();
-        }
 
-        [Fact]
-        public void P5_EscapeCancelsTheEditAndUnlocks()
-        {
-            int id = NewZbozi("Puvodni");
-            Form form;
-            UCSpravceDat uc = OpenZbozi(out form);
-            DataGridView grid = Grid(uc);
             grid.CurrentCell = grid["nazev", RowOf(grid, id)];
             Assert.True(grid.BeginEdit(true));
             grid.EditingControl.Text = "Zruseny";
             Ui.Key(grid.EditingControl, Keys.Escape);
             Assert.False(grid.IsCurrentCellInEditMode);
-            Assert.Equal("Puvodni", Db.Scalar("select nazev from Zbozi where idZbozi = " + id));
+            Assert.Equal("Upraveny", Nazev(id));
             Assert.Equal(false, Lock(id));
             Assert.True(grid.BeginEdit(true));
             form.Close();
@@ -268,7 +264,7 @@ namespace Tests
             int id = NewZbozi("Zamceny");
             Form form;
             UCSpravceDat uc = OpenZbozi(out form);
-            Db.Manager().UpdateOrInsert("update Zbozi set [lock] = 1 where idZbozi = " + id);
+            Db.Manager().UpdateOrInsert("update Zbozi set [lock] = 1 where idZbozi = @idZbozi", new Dictionary<string, object> { { "@idZbozi", id } });
             DataGridView grid = Grid(uc);
             grid.CurrentCell = grid["nazev", RowOf(grid, id)];
             List<string> messages = Ui.Answering(DialogResult.OK, () => grid.BeginEdit(true));
@@ -280,7 +276,7 @@ namespace Tests
             grid.Rows[RowOf(grid, id)].Selected = true;
             messages = Ui.Answering(DialogResult.OK, () => Click(uc, "btnStripSmazat"));
             Assert.Single(messages);
-            Assert.Equal(1L, Db.Count("Zbozi", "idZbozi = " + id));
+            Assert.Equal(1L, Db.Count("Zbozi", "idZbozi", id));
 
             grid.ClearSelection();
             grid.Rows[RowOf(grid, id)].Selected = true;
@@ -312,12 +308,12 @@ namespace Tests
             Click(uc, "btnStripNovy");
             Assert.Equal(count + 1, grid.Rows.Count);
             int id = Convert.ToInt32(grid.Rows[grid.Rows.Count - 1].Cells["idZbozi"].Value);
-            Assert.Equal(1L, Db.Count("Zbozi", "idZbozi = " + id));
+            Assert.Equal(1L, Db.Count("Zbozi", "idZbozi", id));
 
             grid.ClearSelection();
             grid.Rows[RowOf(grid, id)].Selected = true;
             Click(uc, "btnStripSmazat");
-            Assert.Equal(0L, Db.Count("Zbozi", "idZbozi = " + id));
+            Assert.Equal(0L, Db.Count("Zbozi", "idZbozi", id));
             Assert.Equal(-1, RowOf(grid, id));
             form.Close();
         }
@@ -332,14 +328,14 @@ namespace Tests
             grid.ClearSelection();
             grid["nazev", RowOf(grid, id)].Selected = true;
             Click(uc, "btnStripSmazat");
-            Assert.Equal(DBNull.Value, Db.Scalar("select nazev from Zbozi where idZbozi = " + id));
+            Assert.Equal(DBNull.Value, Nazev(id));
 
             grid.ClearSelection();
             grid["idZbozi", RowOf(grid, id)].Selected = true;
             List<string> messages = Ui.Answering(DialogResult.OK, () => Click(uc, "btnStripSmazat"));
             Assert.Single(messages);
             Assert.StartsWith("Není možné smazat identifikátor řádku.", messages[0]);
-            Assert.Equal(1L, Db.Count("Zbozi", "idZbozi = " + id));
+            Assert.Equal(1L, Db.Count("Zbozi", "idZbozi", id));
             form.Close();
         }
 

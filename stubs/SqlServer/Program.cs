@@ -154,7 +154,6 @@ class Session
                     case 0x01: Batch(message); break;
                     case 0x03: Rpc(message); break;
                     case 0x0E: TransactionManager(message); break;
-                    case 0x06: Done(0xFD, 0x0020, 0); break;
                     default: Error("Unsupported TDS packet type " + type); Done(0xFD, 0x0002, 0); break;
                 }
                 Send();
@@ -382,10 +381,9 @@ class Session
         int type = m[pos++];
         switch (type)
         {
-            case 0xE7: case 0xA7: case 0xEF: case 0xAF:
+            case 0xE7: case 0xEF:
                 {
                     int max = BitConverter.ToUInt16(m, pos); pos += 2 + 5;
-                    Encoding enc = (type == 0xE7 || type == 0xEF) ? Encoding.Unicode : Encoding.Latin1;
                     if (max == 0xFFFF)
                     {
                         ulong total = BitConverter.ToUInt64(m, pos); pos += 8;
@@ -397,11 +395,11 @@ class Session
                             if (chunk == 0) break;
                             ms.Write(m, pos, chunk); pos += chunk;
                         }
-                        return enc.GetString(ms.ToArray());
+                        return Encoding.Unicode.GetString(ms.ToArray());
                     }
                     int length = BitConverter.ToUInt16(m, pos); pos += 2;
                     if (length == 0xFFFF) return DBNull.Value;
-                    string s = enc.GetString(m, pos, length); pos += length;
+                    string s = Encoding.Unicode.GetString(m, pos, length); pos += length;
                     return s;
                 }
             case 0x26: case 0x68: case 0x6D: case 0x6F:

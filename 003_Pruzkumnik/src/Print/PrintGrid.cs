@@ -25,7 +25,9 @@ namespace Pruzkumnik.Print
             try
             {
                 grid = gridMMFilter.Grid;
-                font = grid.DefaultCellStyle.Font ?? grid.Font;
+                font = grid.DefaultCellStyle.Font;
+                if (font == null)
+                    font = grid.Font;
                 fontZahlavi = new Font(font, FontStyle.Bold);
 
                 printDocument = new PrintDocument();
@@ -48,14 +50,21 @@ namespace Pruzkumnik.Print
         /// </summary>
         private void printDocument_BeginPrint(object sender, PrintEventArgs e)
         {
-            lstSloupce = new List<DataGridViewColumn>();
-            foreach (DataGridViewColumn col in grid.Columns)
+            try
             {
-                if (col.Visible)
-                    lstSloupce.Add(col);
+                lstSloupce = new List<DataGridViewColumn>();
+                foreach (DataGridViewColumn col in grid.Columns)
+                {
+                    if (col.Visible)
+                        lstSloupce.Add(col);
+                }
+                lstSloupce.Sort(PorovnejPoradiSloupcu);
+                indexRadku = 0;
             }
-            lstSloupce.Sort(delegate(DataGridViewColumn a, DataGridViewColumn b) { return a.DisplayIndex.CompareTo(b.DisplayIndex); });
-            indexRadku = 0;
+            catch (Exception ex)
+            {
+                Vyjimka.Log(ex);
+            }
         }
 
         /// <summary>
@@ -63,48 +72,68 @@ namespace Pruzkumnik.Print
         /// </summary>
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
-            Rectangle okraje = e.MarginBounds;
-
-            // šířky sloupců podle gridu, zmenšené na šířku stránky
-            float sirkaCelkem = 0;
-            foreach (DataGridViewColumn col in lstSloupce)
-                sirkaCelkem += col.Width;
-            float pomer = sirkaCelkem > okraje.Width ? okraje.Width / sirkaCelkem : 1;
-
-            float vyskaRadku = font.GetHeight(e.Graphics) + 4;
-            float y = okraje.Top;
-
-            VytiskniRadek(e.Graphics, fontZahlavi, okraje.Left, y, pomer, delegate(DataGridViewColumn col) { return col.HeaderText; });
-            y += vyskaRadku;
-            e.Graphics.DrawLine(Pens.Black, okraje.Left, y - 2, okraje.Right, y - 2);
-
-            while (indexRadku < grid.Rows.Count)
+            try
             {
-                if (y + vyskaRadku > okraje.Bottom)
+                Rectangle okraje = e.MarginBounds;
+
+                // šířky sloupců podle gridu, zmenšené na šířku stránky
+                float sirkaCelkem = 0;
+                foreach (DataGridViewColumn col in lstSloupce)
+                    sirkaCelkem += col.Width;
+                float pomer = sirkaCelkem > okraje.Width ? okraje.Width / sirkaCelkem : 1;
+
+                float vyskaRadku = font.GetHeight(e.Graphics) + 4;
+                float y = okraje.Top;
+
+                VytiskniRadek(e.Graphics, null, okraje.Left, y, pomer);
+                y += vyskaRadku;
+                e.Graphics.DrawLine(Pens.Black, okraje.Left, y - 2, okraje.Right, y - 2);
+
+                while (indexRadku < grid.Rows.Count)
                 {
-                    e.HasMorePages = true;
-                    return;
+                    if (y + vyskaRadku > okraje.Bottom)
+                    {
+                        e.HasMorePages = true;
+                        return;
+                    }
+
+                    DataGridViewRow row = grid.Rows[indexRadku];
+                    indexRadku++;
+                    if (row.IsNewRow)
+                        continue;
+
+                    VytiskniRadek(e.Graphics, row, okraje.Left, y, pomer);
+                    y += vyskaRadku;
                 }
 
-                DataGridViewRow row = grid.Rows[indexRadku];
-                indexRadku++;
-                if (row.IsNewRow)
-                    continue;
-
-                VytiskniRadek(e.Graphics, font, okraje.Left, y, pomer, delegate(DataGridViewColumn col) { return Common.GetString(row.Cells[col.Index].FormattedValue); });
-                y += vyskaRadku;
+                e.HasMorePages = false;
             }
-
-            e.HasMorePages = false;
+            catch (Exception ex)
+            {
+                Vyjimka.Log(ex);
+            }
         }
 
-        private void VytiskniRadek(Graphics graphics, Font fontRadku, float x, float y, float pomer, Func<DataGridViewColumn, string> text)
+        /// <summary>
+        /// Sloupce se tisknou v pořadí, v jakém je grid zobrazuje
+        /// </summary>
+        private static int PorovnejPoradiSloupcu(DataGridViewColumn a, DataGridViewColumn b)
         {
+            return a.DisplayIndex.CompareTo(b.DisplayIndex);
+        }
+
+        /// <summary>
+        /// Vytiskne jeden řádek; bez řádku gridu (null) vytiskne záhlaví sloupců
+        /// </summary>
+        private void VytiskniRadek(Graphics graphics, DataGridViewRow row, float x, float y, float pomer)
+        {
+            Font fontRadku = row == null ? fontZahlavi : font;
             foreach (DataGridViewColumn col in lstSloupce)
             {
+                string text = row == null ? col.HeaderText : Common.GetString(row.Cells[col.Index].FormattedValue);
                 float sirka = col.Width * pomer;
                 RectangleF bunka = new RectangleF(x, y, sirka, fontRadku.GetHeight(graphics) + 2);
-                graphics.DrawString(text(col), fontRadku, Brushes.Black, bunka);
+                graphics.DrawString(text, fontRadku, Brushes.Black, bunka);
                 x += sirka;
             }
         }
