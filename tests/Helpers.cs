@@ -134,7 +134,7 @@ namespace Tests
             timer.Interval = 100;
             timer.Tick += delegate
             {
-                foreach (Form f in new List<Form>(OpenForms()))
+                foreach (Form f in OpenForms())
                 {
                     if (before.Contains(f) || handled.Contains(f) || !f.Visible) continue;
                     handled.Add(f);

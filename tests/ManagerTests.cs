@@ -62,9 +62,7 @@ namespace Tests
 
         private static int RowOf(DataGridView grid, string column, string value)
         {
-            foreach (DataGridViewRow row in grid.Rows)
-                if (Common.GetString(row.Cells[column].Value) == value) return row.Index;
-            return -1;
+            return Common.FindIndexGridRowById(grid, value, column);
         }
 
         [Fact]
