@@ -146,6 +146,13 @@ namespace Tests
             Assert.Single(grid.Grid.SelectedRows);
             Assert.Equal(4, grid.Grid.SelectedRows[0].Cells["idRow"].Value);
 
+            DataTable dt = Table();
+            grid.DataSource = dt;
+            int vyska = grid.Grid.Rows[0].Height;
+            grid.DataSource = dt;
+            Assert.Equal(6, dt.Rows.Count);
+            Assert.Equal(vyska, grid.Grid.Rows[0].Height);
+
             grid.DataSource = null;
             Assert.Null(grid.DataSource);
             form.Close();

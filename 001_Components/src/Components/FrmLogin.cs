@@ -11,7 +11,7 @@ namespace Components
 	{
 		private bool prihlaseni = false;
 		/// <summary>
-		/// True only after the credentials matched at least one row.
+		/// True only after the credentials matched at least one row and the login was recorded.
 		/// </summary>
 		public bool Prihlaseni
 		{
@@ -61,8 +61,9 @@ namespace Components
 					user.IdUser = Common.GetInt(dtUser.Rows[0]["idUser"]);
 					user.IdRole = Common.GetInt(dtUser.Rows[0]["IdRole"]);
 
-					// The login is recorded before closing, so IdLogin is set for a later LogOut.
-					LogIn();
+					// The login is recorded before closing, so IdLogin is set for a later LogOut. A
+					// login that could not be recorded does not log the user in.
+					prihlaseni = LogIn();
 					Close();
 				}
 				else

@@ -84,6 +84,11 @@ namespace Components
             try
             {
                 Cursor = Cursors.WaitCursor;
+                // The row handlers are detached while the source is replaced so that rebinding
+                // does not fire RowEnter/RowLeave and restyle rows; the finally block attaches
+                // them again on every path, including the early returns.
+                Grid.RowEnter -= new DataGridViewCellEventHandler(grid_RowEnter);
+                Grid.RowLeave -= new DataGridViewCellEventHandler(grid_RowLeave);
                 if (value == null)
                 {
                     Grid.DataSource = null;
@@ -110,20 +115,15 @@ namespace Components
 
                 try
                 {
-                    // The blank row is inserted into the caller's DataTable itself, at index 0, so
-                    // a table passed in twice gains a second empty row.
-                    if (value.GetType() == typeof(DataTable))
+                    // The blank row is inserted into the caller's DataTable itself, at index 0, and
+                    // not again when the grid already shows that table.
+                    if (value.GetType() == typeof(DataTable) && value != Grid.DataSource)
                     {
                         var dt = (DataTable)value;
                         var newRow = dt.NewRow();
                         dt.Rows.InsertAt(newRow, 0);
 
                     }
-                    // The row handlers are detached while the source is replaced so that rebinding
-                    // does not fire RowEnter/RowLeave and restyle rows; the finally block attaches
-                    // them again on every path, including the early returns.
-                    Grid.RowEnter -= new DataGridViewCellEventHandler(grid_RowEnter);
-                    Grid.RowLeave -= new DataGridViewCellEventHandler(grid_RowLeave);
                     Grid.DataSource = value;
                     if (Grid.Rows.Count > 0)
                     {
@@ -132,13 +132,14 @@ namespace Components
                         // data rows.
                         Grid.Rows[0].Frozen = true;
                         Grid.Rows[0].DividerHeight = 4;
-                        Grid.Rows[0].Height += 4;
+                        Grid.Rows[0].Height = Grid.RowTemplate.Height + 4;
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    // If binding fails, an empty table is bound so the grid never keeps a
-                    // half-applied source.
+                    // If binding fails, the error is logged and an empty table is bound so the
+                    // grid never keeps a half-applied source.
+                    Vyjimka.Log(ex);
                     Grid.DataSource = new DataTable();
                 }
 

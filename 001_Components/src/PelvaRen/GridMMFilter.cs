@@ -100,7 +100,7 @@ namespace PelvaRen
 				try
 				{
 					Grid.DataSource = value;
-					// Header columns are matched to grid columns by position and name. Any
+					// Header columns are matched to grid columns by count, position and name. Any
 					// mismatch rebuilds the header, and the typed filter texts are lost.
 					if (gridHeader.Columns.Count == 0)
 					{
@@ -112,7 +112,7 @@ namespace PelvaRen
 						foreach (DataGridViewColumn col in (DataGridViewColumnCollection)gridHeader.Columns)
 						{
 							string nameHeader = col.Name;
-							string nameGrid = Grid.Columns[i].Name;
+							string nameGrid = gridHeader.Columns.Count == Grid.Columns.Count ? Grid.Columns[i].Name : "";
 							if (nameHeader != nameGrid)
 							{
 								gridHeader.Rows.Clear();
@@ -144,7 +144,8 @@ namespace PelvaRen
 				}
 				catch (Exception ex)
 				{
-					// On failure the grid is left bound to an empty table.
+					// On failure the error is logged and the grid is left bound to an empty table.
+					Vyjimka.Log(ex);
 					Grid.DataSource = new DataTable();
 				}
 
@@ -366,7 +367,7 @@ namespace PelvaRen
 					// Each non-empty cell adds a prefix match on its column converted to text.
 					// Clauses are joined with AND, so every filter must match.
 					strFilter += string.Format(
-					"Convert(" + columnName + ", 'System.String') LIKE '{0}%'",
+					"Convert([" + columnName + "], 'System.String') LIKE '{0}%'",
 					txt);
 					strFilter += " AND ";
 				}
@@ -392,21 +393,22 @@ namespace PelvaRen
 		}
 
 		/// <summary>
-		/// A single quote is put in front when the text holds any listed character, e.g. "a-b"
-		/// becomes "'a-b". Other text is returned unchanged.
+		/// Escapes the text for a LIKE pattern: a quote is doubled and a bracket or wildcard is put
+		/// in brackets, e.g. "a'b*" becomes "a''b[*]". Other text is returned unchanged.
 		/// </summary>
 		public static string CheckValue(string value)
 		{
 			//chceme provést předzpracování textu, pokud je ve filtrovací podmínce nějaký vyhrazený znak, tak je nutné určité znaky nahradit do paměti jak to je v gridě a o filtr je poté lepší
 
 			StringBuilder sb = new StringBuilder(value);
-			string pattern = @"([-\]\[<>\?\*\\\""/\|\~\(\)\#/=><+\%&\^\'])";
+			string pattern = @"([\]\[\*\%])";
 			Regex regex = new Regex(pattern);
 
 			if (regex.IsMatch(value))
 			{
-				sb.Insert(0, "'");
+				sb = new StringBuilder(regex.Replace(value, "[$1]"));
 			}
+			sb.Replace("'", "''");
 
 			return sb.ToString();
 		}
