@@ -60,11 +60,11 @@ namespace DBManager {
    
 
         public static void Connection(string sql_, ref DataTable dataTable_) {
+            SqlConnection sql = new SqlConnection();
             try {
                 DataTable dt = dataTable_;
                 string cmdText = sql_;
                 string radek = "Data Source=dbserver.example;Persist Security Info=True;User ID=<user>;Password=<password>;Unicode=True";
-                SqlConnection sql = new SqlConnection();
                 sql.ConnectionString = radek;
 
                 SqlCommand Cmd = new SqlCommand();
@@ -76,11 +76,12 @@ namespace DBManager {
                 SqlDataAdapter ad = new SqlDataAdapter();
                 ad.SelectCommand = Cmd;
                 ad.Fill(dt);
-
-                sql.Close();
             }
             catch (Exception ex) {
                 Vyjimka.Log(ex);
+            }
+            finally {
+                sql.Close();
             }
         }
 
@@ -221,7 +222,7 @@ namespace DBManager {
                     string tbl = nazevTabulky.Substring(0, nazevTabulky.Length - delka);
                     pom = tbl + "_" + nazevId;
                 }
-                string sql_ = "SELECT " + pom + ".nextVal FROM dual ";
+                string sql_ = "SELECT NEXT VALUE FOR " + pom + " AS nextVal";
                 this.Select(sql_, ref dtMax);
 
 
@@ -481,9 +482,9 @@ namespace DBManager {
                 bool vysledekIsLock = true;
 
                 sqlQ = 
-                    @"select @@tableName.LSTAV , uzivatel.szjmeno || ' ' || szprijmeni as jmenoPrijmeni, 
+                    @"select @@tableName.LSTAV , uzivatel.szjmeno + ' ' + szprijmeni as jmenoPrijmeni, 
                                 uzivatel.szlogin  
-                                from @@tableName left join uzivatel on uzivatel.liduzivatel = UdivSkup.idUserMod 
+                                from @@tableName left join uzivatel on uzivatel.liduzivatel = @@tableName.idUserMod 
                                 where @@nameID = @@tableID";
 
                 sqlQ = sqlQ.Replace("@@tableName" ,tableName );
