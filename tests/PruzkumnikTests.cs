@@ -192,6 +192,23 @@ namespace Tests
             List<string> sorted = new List<string>(names);
             sorted.Sort(StringComparer.CurrentCulture);
             Assert.Equal(sorted, names);
+
+            string pomlcka = "G" + Guid.NewGuid().ToString("N").Substring(0, 6) + "-'C";
+            NewZbozi(pomlcka);
+            Click(uc, "btnStripAktualizovat");
+            header.CurrentCell = header[1, 0];
+            header.BeginEdit(true);
+            header.EditingControl.Text = pomlcka;
+            Ui.Pump();
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal(pomlcka, grid.Rows[0].Cells["nazev"].Value);
+
+            DataTable mensi = new DataTable();
+            mensi.Columns.Add("idZbozi", typeof(int));
+            mensi.Rows.Add(1);
+            filter.DataSource = mensi;
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal(1, header.Columns.Count);
             form.Close();
         }
 
@@ -255,6 +272,14 @@ namespace Tests
             Assert.Equal("Upraveny", Nazev(id));
             Assert.Equal(false, Lock(id));
             Assert.True(grid.BeginEdit(true));
+            Ui.Key(grid.EditingControl, Keys.Escape);
+
+            int dalsi = NewZbozi("Jina bunka");
+            Click(uc, "btnStripAktualizovat");
+            grid.CurrentCell = grid["nazev", RowOf(grid, id)];
+            grid["cena", RowOf(grid, dalsi)].Value = 9.5;
+            Assert.Equal(9.5, Db.Scalar("select cena from Zbozi where idZbozi = @value", dalsi));
+            Assert.Equal("Upraveny", Nazev(id));
             form.Close();
         }
 
@@ -315,6 +340,15 @@ namespace Tests
             Click(uc, "btnStripSmazat");
             Assert.Equal(0L, Db.Count("Zbozi", "idZbozi", id));
             Assert.Equal(-1, RowOf(grid, id));
+            form.Close();
+
+            string vozidlo = "Vozidlo" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Db.Manager().UpdateOrInsert("CREATE TABLE " + vozidlo + " (id" + vozidlo + " int IDENTITY(1,1) NOT NULL PRIMARY KEY, nazev nvarchar(100) NULL, [lock] bit NULL DEFAULT 0)", new Dictionary<string, object>());
+            uc = Open("select id" + vozidlo + ", nazev, [lock] from " + vozidlo, 2, out form);
+            grid = Grid(uc);
+            Click(uc, "btnStripNovy");
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal(1L, Db.Count(vozidlo, "id" + vozidlo, grid.Rows[0].Cells[0].Value));
             form.Close();
         }
 

@@ -28,6 +28,8 @@ namespace Pruzkumnik
         {
             try
             {
+                for (int i = tabControlGrid.TabPages.Count - 1; i >= 0; i--)
+                    tabControlGrid.TabPages[i].Dispose();
                 tabControlGrid.Controls.Clear();
 
                 SetModules();
@@ -188,6 +190,7 @@ namespace Pruzkumnik
             {
                 int indexTabPage = tabControlGrid.SelectedIndex;
                 tabControlGrid.TabPages.Remove(tabPage);
+                tabPage.Dispose();
                 if (indexTabPage > 0)
                 {
                     tabControlGrid.SelectedIndex = indexTabPage - 1;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CommonPruzkumnik;
 using DBManager;
@@ -284,7 +285,7 @@ namespace Pruzkumnik
                         grid.SetGridHeaderTextVisibleFrozen();
 
                         nazevID = grid.IdGridName;
-                        nazevTabulky = nazevID.ToUpper().Replace("ID", "");
+                        nazevTabulky = new Regex("ID").Replace(nazevID.ToUpper(), "", 1);
                     }
                 }
 
@@ -376,7 +377,7 @@ namespace Pruzkumnik
                 // Natahnu jmeno editovaneho sloupce
                 string columnName = grid.Grid.Columns[e.ColumnIndex].Name;
                 // Natahnu hodnotu
-                object value = grid.Grid.CurrentCell.Value;
+                object value = grid.Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                 // Natahnu idRow
                 int idRow = Common.GetInt(grid.Grid.Rows[e.RowIndex].Cells[nazevID].Value);
 
@@ -486,6 +487,9 @@ namespace Pruzkumnik
                             grid.Grid.BeginEdit(true);
                         }                     
                     }                
+                    // Jinak nastavim do editacniho modu aktualni bunku
+                    else
+                        grid.Grid.BeginEdit(true);
                 }
 
             }
@@ -563,7 +567,7 @@ namespace Pruzkumnik
                                 string warn = "Není možné smazat identifikátor řádku. Můžete označit hlavičku řádku a pak smazat celý řádek.";
                                 MessageBox.Show(warn, Program.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
-                            else
+                            else if (IsLockRow(grid.Grid.Rows[idRow]))
                             {
                                 // Natahnu si idRow
                                 long idRowNew = Common.GetLong(grid.Grid.Rows[idRow].Cells[nazevID].Value);
@@ -645,6 +649,7 @@ namespace Pruzkumnik
                 Cursor = Cursors.WaitCursor;
                 FrmFiltr filtr = new FrmFiltr();
                 filtr.ShowDialog();
+                filtr.Dispose();
             }
             catch (Exception ex)
             {

@@ -38,6 +38,7 @@ namespace Pruzkumnik.Print
                 PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog();
                 printPreviewDialog.Document = printDocument;
                 printPreviewDialog.ShowDialog();
+                printPreviewDialog.Dispose();
             }
             catch (Exception ex)
             {
