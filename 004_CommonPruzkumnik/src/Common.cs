@@ -55,7 +55,7 @@ namespace CommonPruzkumnik
                         endIndexOfParameter = commandLineAll.IndexOf(" -", startIndexOfParameter + 2);
                         if (endIndexOfParameter < 0) endIndexOfParameter = commandLineAll.Length;
 
-                        if (commandLineAllRealString.EndsWith(",")) endIndexOfParameter--;
+                        if (endIndexOfParameter == commandLineAll.Length && commandLineAllRealString.EndsWith(",")) endIndexOfParameter--;
 
                         // The offset 2 + name length skips the "-" and the "=". "-LANG=" is 6
                         // characters for a 4-letter name.
