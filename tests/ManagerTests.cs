@@ -144,6 +144,11 @@ namespace Tests
             Assert.Equal(0L, Db.Count("Modul", "idModul", idModul));
             Assert.Equal(0L, Db.Count("Rights", "idModul", idModul));
             Assert.Null(Find(tree.Nodes, name + " upraven"));
+
+            tree.SelectedNode = tree.Nodes[0];
+            Ui.Raise(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(tree.Nodes[0], MouseButtons.Left, 1, 5, 5));
+            Menu(uc, "btnStripNovy", delegate(Form f) { Click(f, "btnStorno"); });
+            Assert.False(Ui.Field<Panel>(uc, "panelModulInfo").Visible);
             form.Close();
         }
 

@@ -91,8 +91,8 @@ namespace ManagerPruzkumnik.Moduly
                 try
                 {
                     // The previous selection is matched by module id, because the old node objects
-                    // no longer exist after the reload. The detail panel is refilled for the newly
-                    // found node.
+                    // no longer exist after the reload. The detail panel is refilled when the newly
+                    // found node holds a module (the root holds none).
                     if (tn.ImageIndex > -1)
                     {
                         TreeNode tnSelNode = Modul.GetTreeNodeIdModul(lstTn, tn.ImageIndex);
@@ -100,7 +100,7 @@ namespace ManagerPruzkumnik.Moduly
                         {
                             this.treeViewModuly.SelectedNode = tnSelNode;
                             Modul modul = (Modul)tnSelNode.Tag;
-                            FillPanelModulInfo(modul);
+                            if (modul != null) FillPanelModulInfo(modul);
                         }
                     }
                 }
@@ -125,6 +125,7 @@ namespace ManagerPruzkumnik.Moduly
                 FrmEditaceModulu frmEditaceModulu = new FrmEditaceModulu(null);
                 frmEditaceModulu.NovyModul();
                 frmEditaceModulu.ShowDialog();
+                frmEditaceModulu.Dispose();
                 // ShowDialog blocks until the dialog closes. The tree is then reloaded whatever
                 // the outcome, so a new module appears under its parent.
                 SetModules();
@@ -231,6 +232,7 @@ namespace ManagerPruzkumnik.Moduly
             FrmEditaceModulu frmEditaceModulu = new FrmEditaceModulu(modul);
             frmEditaceModulu.EditaceModulu();
             frmEditaceModulu.ShowDialog();
+            frmEditaceModulu.Dispose();
             SetModules();
         }
 

@@ -90,6 +90,7 @@ namespace ManagerPruzkumnik.Prava
                 FrmNovyEditRole frm = new FrmNovyEditRole();
                 frm.NovaRole();
                 frm.ShowDialog();
+                frm.Dispose();
 
                 // Reloads whether the dialog saved or was cancelled, since the dialog does not
                 // report which.
@@ -118,6 +119,7 @@ namespace ManagerPruzkumnik.Prava
                     FrmNovyEditRole frm = new FrmNovyEditRole();
                     frm.EditaceRole(gridRole.SelectedRows[0]);
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
 
                 FillGrids();

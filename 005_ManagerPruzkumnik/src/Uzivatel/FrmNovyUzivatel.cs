@@ -62,7 +62,7 @@ namespace ManagerPruzkumnik.Uzivatel
                     
                     bool vlozil = sqlManager.Insert(values, "[User]", "idUser");
 
-                    Close();
+                    if (vlozil) Close();
                 }
                 else
                 {

@@ -44,6 +44,7 @@ namespace ManagerPruzkumnik.Uzivatel
             {
                 FrmNovyUzivatel frmNovyUzivatel = new FrmNovyUzivatel();
                 frmNovyUzivatel.ShowDialog();
+                frmNovyUzivatel.Dispose();
                 // Po zavření formuláře se seznam načte znovu, aby se nový uživatel zobrazil
                 FillGrid();
             }
