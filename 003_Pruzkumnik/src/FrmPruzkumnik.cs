@@ -28,6 +28,7 @@ namespace Pruzkumnik
         {
             try
             {
+                //zavřeme a uvolníme otevřené záložky
                 for (int i = tabControlGrid.TabPages.Count - 1; i >= 0; i--)
                     tabControlGrid.TabPages[i].Dispose();
                 tabControlGrid.Controls.Clear();
