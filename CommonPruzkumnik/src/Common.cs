@@ -137,9 +137,7 @@ namespace CommonPruzkumnik
         {
             try
             {
-                string title = jmenoAVerze_;
-
-                return MessageBox.Show(text, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                return MessageBox.Show(text, jmenoAVerze_, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             }
             catch (Exception ex)
             {
@@ -196,7 +194,7 @@ namespace CommonPruzkumnik
                     Assembly assembly = Assembly.GetEntryAssembly();
                     // Recomputed from the entry assembly on every read, so the title follows the
                     // started executable, not the calling library.
-                    string co = assembly.GetName().Name.ToString();
+                    string co = assembly.GetName().Name;
                     string verze = assembly.GetName().Version.ToString();
 
                     jmenoVolajicihoModulu = co + " " + verze;
@@ -234,7 +232,7 @@ namespace CommonPruzkumnik
                         // first call made from inside this class, as MessageBoxCaption does,
                         // caches this library's own name and version.
                         Assembly assembly = Assembly.GetCallingAssembly();
-                        string co = assembly.GetName().Name.ToString();
+                        string co = assembly.GetName().Name;
                         string verze = assembly.GetName().Version.ToString();
                         jmenoAVerzeApp = co + " " + verze;
                     }
@@ -265,9 +263,8 @@ namespace CommonPruzkumnik
         {
             try
             {
-                double n;
                 // Parsed under the current culture. Null or empty text counts as not a double.
-                n = double.Parse(str);
+                double.Parse(str);
                 return true;
             }
             catch
@@ -814,15 +811,11 @@ namespace CommonPruzkumnik
                 string zlevaHodnota = hodnota_.Trim();
                 string zlevaHodnotaSMezerama = "";
 
-
-                float no = 0;
                 // Spaces are removed so text formatted by ConvertStringToCastkaDPH reads back as a
                 // number: "4 658,21" becomes "4658,21", parsed under the current culture.
                 zlevaHodnotaSMezerama = zlevaHodnota.Replace(" ", "");
 
-                no = GetFloat(zlevaHodnotaSMezerama);
-
-                return no;
+                return GetFloat(zlevaHodnotaSMezerama);
             }
             catch (Exception ex)
             {
@@ -1026,7 +1019,7 @@ namespace CommonPruzkumnik
                 // The serializer uses the runtime type of data. A null argument ends in the catch
                 // and gives "".
                 XmlSerializer serializer = new XmlSerializer(data.GetType());
-                serializer.Serialize((TextWriter)strw, data);
+                serializer.Serialize(strw, data);
                 xmlData = strw.ToString();
                 return xmlData;
             }
@@ -1050,7 +1043,6 @@ namespace CommonPruzkumnik
             UTF8Encoding encoding = new UTF8Encoding();
             byte[] buffer = encoding.GetBytes(xmlData);
             System.IO.MemoryStream ms = new MemoryStream(buffer);
-            XmlTextWriter tw = new XmlTextWriter(ms, Encoding.UTF8);
             XmlSerializer serializer = new XmlSerializer(dataType);
             // The serializer reads the stream from position 0, the start of the UTF-8 bytes of
             // xmlData.

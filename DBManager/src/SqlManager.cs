@@ -271,8 +271,7 @@ namespace DBManager {
 
                 Insert.Add(nazevId, idEdit);
                 
-                bool rtrn = UpdateOrInsert(sql, Insert);
-                return rtrn;
+                return UpdateOrInsert(sql, Insert);
             }
             catch (Exception ex) {
                 Vyjimka.Log(ex);
@@ -283,8 +282,7 @@ namespace DBManager {
         public bool UpdateOrInsert(string sql_) {
             try {
                 Dictionary<string, object> dict = new Dictionary<string, object>();
-                bool rtrn = UpdateOrInsert(sql_, dict);
-                return rtrn;
+                return UpdateOrInsert(sql_, dict);
             }
             catch (Exception ex) {
                 Vyjimka.Log(ex);
@@ -309,7 +307,6 @@ namespace DBManager {
                         else sqlCommand.Parameters.AddWithValue(nameKey, ls.Value);
                     }
 
-                    string cmdTxt = sqlCommand.CommandText;
                     string cmdTextParam = SQLWithParametersForLog(sql_, parametry_);
                     Vyjimka.LogInTxt(cmdTextParam);
 
@@ -352,7 +349,6 @@ namespace DBManager {
                 SqlCon.ConnectionString = connectionString;
 
                 SqlCommand sqlCommand = new SqlCommand(cmdText, SqlCon);
-                string cmdTxt = sqlCommand.CommandText;
                 SqlCon.ConnectionString = connectionString;
                 SqlCon.Open();
                 SqlTransaction transaction = SqlCon.BeginTransaction();
@@ -550,8 +546,7 @@ namespace DBManager {
 
         public bool UnLock(string tableName_, string nameID_, object tableID_, long idUser_) {
 
-            bool vysledek = LockOrUnLock(tableName_, nameID_, tableID_, idUser_, 0);
-            return vysledek;
+            return LockOrUnLock(tableName_, nameID_, tableID_, idUser_, 0);
         }
 
         private bool LockOrUnLock(string tableName_, string nameID_, object tableID_, long idUser_, int LSTAV_) {
@@ -566,7 +561,6 @@ namespace DBManager {
                   string tableID = Common.GetString(Common.GetLong(tableID_));
                   long idUser = idUser_;
                   int LSTAV = LSTAV_;
-                  bool  vysledek = false;
 
 
                   Dictionary<string, object> pom = new Dictionary<string, object>();
@@ -574,11 +568,7 @@ namespace DBManager {
                   pom.Add("idUserMod", idUser);
                   pom.Add("dtDatumMod", DateTime.Now);
 
-                  bool isUpdate = this.Update(pom, tableName, nameID, tableID);
-                  if (isUpdate) vysledek = true;
-                  else vysledek = false;
-
-                  return vysledek;
+                  return this.Update(pom, tableName, nameID, tableID);
                     
                 }
               catch (Exception ex) {

@@ -23,7 +23,7 @@ namespace ManagerPruzkumnik
             this.sqlManager = sqlManager_;
             // Jediný User Control slouží jako nádoba pro jednotlivé moduly
             UCManagerPruzkumnik ucManagerPruzkumnik = new UCManagerPruzkumnik(this.sqlManager);
-            ucManagerPruzkumnik.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)| System.Windows.Forms.AnchorStyles.Left)| System.Windows.Forms.AnchorStyles.Right)));
+            ucManagerPruzkumnik.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             // The control starts at the panel's current size, and its four-sided anchor then
             // follows the panel as the window resizes. Without this line it keeps its own default
             // size.

@@ -174,8 +174,7 @@ namespace ManagerPruzkumnik
         {
             // With all four anchors, a view sized to the panel when added keeps filling it as the
             // panel resizes.
-            AnchorStyles anch = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            return anch;
+            return AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         }
 
 

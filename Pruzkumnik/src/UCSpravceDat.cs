@@ -624,7 +624,7 @@ namespace Pruzkumnik
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                PrintGrid print = new PrintGrid(grid);
+                new PrintGrid(grid);
 
             }
             catch (Exception ex)

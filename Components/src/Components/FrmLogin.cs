@@ -106,9 +106,7 @@ namespace Components
 				dictValues.Add("logout", DateTime.Now);
 
 				// Stamps the logout time on the row LogIn created, found by the IdLogin set there.
-				bool kk = sqlManager.Update(dictValues, "Login", "idLogin", User.IdLogin);
-
-				return kk;
+				return sqlManager.Update(dictValues, "Login", "idLogin", User.IdLogin);
 			}
 			catch
 			{ return false; }

@@ -109,7 +109,7 @@ namespace PelvaRen
 					else
 					{
 						int i = 0;
-						foreach (DataGridViewColumn col in (DataGridViewColumnCollection)gridHeader.Columns)
+						foreach (DataGridViewColumn col in gridHeader.Columns)
 						{
 							string nameHeader = col.Name;
 							string nameGrid = gridHeader.Columns.Count == Grid.Columns.Count ? Grid.Columns[i].Name : "";
@@ -188,7 +188,7 @@ namespace PelvaRen
 		private void SetGridHeader()
 		{
 			int index = 0;
-			foreach (DataGridViewColumn col in (DataGridViewColumnCollection)Grid.Columns)
+			foreach (DataGridViewColumn col in Grid.Columns)
 			{
 				DataGridViewTextBoxColumn colName = new DataGridViewTextBoxColumn();
 				colName.Name = col.Name;
@@ -215,7 +215,7 @@ namespace PelvaRen
 		{
 			try
 			{
-				foreach (DataGridViewColumn col in (DataGridViewColumnCollection)Grid.Columns)
+				foreach (DataGridViewColumn col in Grid.Columns)
 				{
 					// Relies on header columns sharing the grid's column indexes. A mismatch
 					// throws and is swallowed, and the remaining columns are left as they were.
@@ -278,7 +278,7 @@ namespace PelvaRen
 			foreach (KeyValuePair<string, int> kvp in dictNew)
 			{
 				string columnName = kvp.Key;
-				IndexColumn = Common.GetInt(kvp.Value);
+				IndexColumn = kvp.Value;
 
 				dataGridView.Columns[columnName].DisplayIndex = IndexColumn;
 			}
@@ -302,14 +302,14 @@ namespace PelvaRen
 				// grid_ColumnWidthChanged copies them to the header.
 				Grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 				Queue<int> widthColumn = new Queue<int>();
-				foreach (DataGridViewColumn column in (DataGridViewColumnCollection)Grid.Columns)
+				foreach (DataGridViewColumn column in Grid.Columns)
 				{
 					if (column.Visible)
 						widthColumn.Enqueue(column.Width);
 				}
 				Grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
 
-				foreach (DataGridViewColumn column in (DataGridViewColumnCollection)Grid.Columns)
+				foreach (DataGridViewColumn column in Grid.Columns)
 				{
 					if (column.Visible)
 						column.Width = widthColumn.Dequeue();
@@ -333,7 +333,7 @@ namespace PelvaRen
 		{
 			// The header cell's column index addresses the same column in the main grid, because
 			// both are built in the same order.
-			int index = (int)gridHeader.CurrentCell.ColumnIndex;
+			int index = gridHeader.CurrentCell.ColumnIndex;
 			TextBox txtBx = (TextBox)sender;
 			string columnNameActual = Grid.Columns[index].Name;
 			SetFilterSpeed(txtBx, columnNameActual);
@@ -431,7 +431,7 @@ namespace PelvaRen
 		}
 		private void gridHeader_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
 		{
-			System.ComponentModel.ListSortDirection direction = ListSortDirection.Ascending;
+			ListSortDirection direction = ListSortDirection.Ascending;
 			// A header with no sort order yet sorts ascending. The main grid is sorted on the
 			// column with the same index.
 			if (gridHeader.SortOrder == SortOrder.Ascending)

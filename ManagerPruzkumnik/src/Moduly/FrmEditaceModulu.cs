@@ -304,13 +304,13 @@ namespace ManagerPruzkumnik.Moduly
                 {
                     dictionary.Add("userAdd", Program.User.IdUser);
                     dictionary.Add("dateAdd", DateTime.Now);
-                    bool b = this.sqlManager.Insert(dictionary, "Modul", "idModul");
+                    this.sqlManager.Insert(dictionary, "Modul", "idModul");
                 }
                 else
                 {
                     dictionary.Add("userMod", Program.User.IdUser);
                     dictionary.Add("dateMod", DateTime.Now);
-                    bool b = this.sqlManager.Update(dictionary, "Modul", "idModul", this.modul.IdModul);
+                    this.sqlManager.Update(dictionary, "Modul", "idModul", this.modul.IdModul);
                 }
                 // The form closes only after the insert or update returns without an exception. On
                 // an exception the error is logged and the form stays open with the entered

@@ -185,7 +185,7 @@ namespace ManagerPruzkumnik.Moduly
                                     }
                                     if (lstIntIdRigths.Count > 0)
                                     {
-                                        bool delRights = sqlManager.Delete("Rights", "idRights", lstIntIdRigths);
+                                        sqlManager.Delete("Rights", "idRights", lstIntIdRigths);
                                     }
                                 }
                                 // ted je mozne smazat samotny modul v tabulce Modul
@@ -238,7 +238,6 @@ namespace ManagerPruzkumnik.Moduly
 
         private void treeViewModuly_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
-            TreeView tw = (TreeView)sender;
         }
 
         private void treeViewModuly_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)

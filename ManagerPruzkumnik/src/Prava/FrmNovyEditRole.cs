@@ -74,7 +74,7 @@ namespace ManagerPruzkumnik.Prava
                 // Insert
                 if (editace == false)
                 {
-                    bool resultInsert = sqlManager.Insert(dictValues, "Role", "idRole");
+                    sqlManager.Insert(dictValues, "Role", "idRole");
                 }
                 // Update
                 else
@@ -83,10 +83,10 @@ namespace ManagerPruzkumnik.Prava
                     // closes.
                     if (idRole > 0)
                     {
-                        bool resultUpdate = sqlManager.Update(dictValues,
-                                                            "Role",
-                                                            "idRole",
-                                                            idRole);
+                        sqlManager.Update(dictValues,
+                                          "Role",
+                                          "idRole",
+                                          idRole);
                     }
                 }
             }

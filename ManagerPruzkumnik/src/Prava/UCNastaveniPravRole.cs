@@ -206,14 +206,14 @@ namespace ManagerPruzkumnik.Prava
 
                                     if (IdRightsToDelete.Count > 0)
                                     {
-                                        bool resultRights = sqlManager.Delete("Rights", "idRights", IdRightsToDelete);
+                                        sqlManager.Delete("Rights", "idRights", IdRightsToDelete);
                                     }
                                 }
 
                                 // The grid is reloaded after Yes whichever branch ran, so a
                                 // deleted role disappears from the list.
                                 IDsToDelete.Add(idRole);
-                                bool result = sqlManager.Delete("Role", "idRole", IDsToDelete);
+                                sqlManager.Delete("Role", "idRole", IDsToDelete);
                             }
                         }
 
