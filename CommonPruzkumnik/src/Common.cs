@@ -194,10 +194,10 @@ namespace CommonPruzkumnik
                     Assembly assembly = Assembly.GetEntryAssembly();
                     // Recomputed from the entry assembly on every read, so the title follows the
                     // started executable, not the calling library.
-                    string co = assembly.GetName().Name;
+                    string jmeno = assembly.GetName().Name;
                     string verze = assembly.GetName().Version.ToString();
 
-                    jmenoVolajicihoModulu = co + " " + verze;
+                    jmenoVolajicihoModulu = jmeno + " " + verze;
                     return jmenoVolajicihoModulu;
                 }
                 catch (Exception EX)
@@ -232,9 +232,9 @@ namespace CommonPruzkumnik
                         // first call made from inside this class, as MessageBoxCaption does,
                         // caches this library's own name and version.
                         Assembly assembly = Assembly.GetCallingAssembly();
-                        string co = assembly.GetName().Name;
+                        string jmeno = assembly.GetName().Name;
                         string verze = assembly.GetName().Version.ToString();
-                        jmenoAVerzeApp = co + " " + verze;
+                        jmenoAVerzeApp = jmeno + " " + verze;
                     }
 
                     return jmenoAVerzeApp;
@@ -809,13 +809,13 @@ namespace CommonPruzkumnik
             try
             {
                 string zlevaHodnota = hodnota_.Trim();
-                string zlevaHodnotaSMezerama = "";
+                string hodnotaBezMezer = "";
 
                 // Spaces are removed so text formatted by ConvertStringToCastkaDPH reads back as a
                 // number: "4 658,21" becomes "4658,21", parsed under the current culture.
-                zlevaHodnotaSMezerama = zlevaHodnota.Replace(" ", "");
+                hodnotaBezMezer = zlevaHodnota.Replace(" ", "");
 
-                return GetFloat(zlevaHodnotaSMezerama);
+                return GetFloat(hodnotaBezMezer);
             }
             catch (Exception ex)
             {

@@ -66,9 +66,9 @@ namespace ManagerPruzkumnik
 
         public static bool LogIn()
         {
-            int idRole = 1;
+            int idApplication = 1;
             // Zavolám LogIn okno
-            frmLogin = new Components.FrmLogin(sqlManager, idRole);
+            frmLogin = new Components.FrmLogin(sqlManager, idApplication);
             frmLogin.Text = "Manažer - Průzkumník";
             frmLogin.Icon = Resources.IconAdministrator;
             frmLogin.ShowDialog();

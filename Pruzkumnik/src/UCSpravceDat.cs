@@ -557,28 +557,28 @@ namespace Pruzkumnik
                         {
                             Dictionary<string, object> dicTemp = new Dictionary<string, object>();
 
-                            // Natahnu si idCell
-                            int idRow = selectedCell.RowIndex;
-                            int idCell = selectedCell.ColumnIndex;
+                            // Natahnu si index radku a sloupce bunky
+                            int rowIndex = selectedCell.RowIndex;
+                            int columnIndex = selectedCell.ColumnIndex;
 
                             // Nemuzu mazat prvni sloupec
-                            if (idCell == 0)
+                            if (columnIndex == 0)
                             {
                                 string warn = "Není možné smazat identifikátor řádku. Můžete označit hlavičku řádku a pak smazat celý řádek.";
                                 MessageBox.Show(warn, Program.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
-                            else if (IsLockRow(grid.Grid.Rows[idRow]))
+                            else if (IsLockRow(grid.Grid.Rows[rowIndex]))
                             {
                                 // Natahnu si idRow
-                                long idRowNew = Common.GetLong(grid.Grid.Rows[idRow].Cells[nazevID].Value);
+                                long idRow = Common.GetLong(grid.Grid.Rows[rowIndex].Cells[nazevID].Value);
 
                                 // Nazev Columnu
-                                string nazevColumn = grid.Grid.Columns[idCell].Name;
+                                string nazevColumn = grid.Grid.Columns[columnIndex].Name;
 
                                 // Do slovniku napliknu nazev sloupce a hodnotu
                                 dicTemp.Add(nazevColumn, DBNull.Value);
 
-                                bool res = sqlManager.Update(dicTemp, nazevTabulky, nazevID, idRowNew);
+                                bool res = sqlManager.Update(dicTemp, nazevTabulky, nazevID, idRow);
 
                                 // Pokud ok, smazu je
                                 if (res)

@@ -57,33 +57,33 @@ namespace ManagerPruzkumnik.Moduly
                 
                 foreach (DataRow row in dtbModul.Rows)
                 {
-                    Modul ucad = new Modul();
-                    this.lstModul.Add(ucad);
-                    ucad.IdModul = Common.GetInt(row["idModul"]);
-                    ucad.IdParent = Common.GetInt(row["idParent"]);
-                    ucad.NameModul = Common.GetString(row["nameModul"]);
-                    ucad.OrderModul = Common.GetInt(row["orderModul"]);
-                    ucad.UserAdd = Common.GetInt(row["userAdd"]);
-                    ucad.UserMod = Common.GetInt(row["userMod"]);
-                    ucad.DateAdd = Common.GetDateTime(row["dateAdd"]);
-                    ucad.DateMod = Common.GetDateTime(row["dateMod"]);
-                    ucad.SqlQuery = Common.GetString(row["SqlQuery"]);
-                    ucad.NameApplication = Common.GetString(row["NameApplication"]);
-                    ucad.ParametersApp = Common.GetString(row["ParametersApp"]);
-                    ucad.UserNameAdd = Common.GetString(row["UserNameAdd"]);
-                    ucad.UserNameMod = Common.GetString(row["UserNameMod"]);
+                    Modul modul = new Modul();
+                    this.lstModul.Add(modul);
+                    modul.IdModul = Common.GetInt(row["idModul"]);
+                    modul.IdParent = Common.GetInt(row["idParent"]);
+                    modul.NameModul = Common.GetString(row["nameModul"]);
+                    modul.OrderModul = Common.GetInt(row["orderModul"]);
+                    modul.UserAdd = Common.GetInt(row["userAdd"]);
+                    modul.UserMod = Common.GetInt(row["userMod"]);
+                    modul.DateAdd = Common.GetDateTime(row["dateAdd"]);
+                    modul.DateMod = Common.GetDateTime(row["dateMod"]);
+                    modul.SqlQuery = Common.GetString(row["SqlQuery"]);
+                    modul.NameApplication = Common.GetString(row["NameApplication"]);
+                    modul.ParametersApp = Common.GetString(row["ParametersApp"]);
+                    modul.UserNameAdd = Common.GetString(row["UserNameAdd"]);
+                    modul.UserNameMod = Common.GetString(row["UserNameMod"]);
 
                     TreeNode tn1 = new TreeNode();
                     lstTn.Add(tn1);
-                    tn1.Name = ucad.NameModul;
-                    tn1.Text = ucad.NameModul;
+                    tn1.Name = modul.NameModul;
+                    tn1.Text = modul.NameModul;
                     // ImageIndex carries the module id, not an image. The lookup below and the
                     // restore of the selection both find nodes by this value. For example, module
                     // 12 gets ImageIndex 12.
-                    tn1.ImageIndex = ucad.IdModul;
-                    tn1.Tag = ucad;
+                    tn1.ImageIndex = modul.IdModul;
+                    tn1.Tag = modul;
 
-                    TreeNode tnIdParent = Modul.GetTreeNodeIdModul(lstTn, ucad.IdParent);
+                    TreeNode tnIdParent = Modul.GetTreeNodeIdModul(lstTn, modul.IdParent);
                     if (tnIdParent != null) tnIdParent.Nodes.Add(tn1);
                 }
 

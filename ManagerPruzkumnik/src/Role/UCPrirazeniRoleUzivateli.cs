@@ -134,9 +134,9 @@ namespace ManagerPruzkumnik.Role
                     {
                         values.Add("idRole", idRole);
 
-                        bool updateEQ = sqlManager.Update(values, "[User]", "idUser", idUser);
+                        bool isUpdate = sqlManager.Update(values, "[User]", "idUser", idUser);
 
-                        if (updateEQ)
+                        if (isUpdate)
                         {
                             this.FillGrid();
 
