@@ -66,7 +66,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M1_M6_LoginWithTheManagersApplicationAndUkoncitStampsTheLogout()
+        public void LoginWithTheManagersApplicationAndUkoncitStampsTheLogout()
         {
             bool prihlasen = false;
             Ui.WithDialogs(() => prihlasen = ManagerPruzkumnik.Program.LogIn(), delegate(Form f)
@@ -89,7 +89,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M2_ModulesAreCreatedEditedTestedAndDeleted()
+        public void ModulesAreCreatedEditedTestedAndDeleted()
         {
             Form form;
             UCEditaceModulu uc = Show<UCEditaceModulu>("Editace modulů", out form);
@@ -153,7 +153,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M3_NewRoleGetsRightsSavedAndIsDeletedWithThem()
+        public void NewRoleGetsRightsSavedAndIsDeletedWithThem()
         {
             Form form;
             UCNastaveniPravRole uc = Show<UCNastaveniPravRole>("Práva", out form);
@@ -211,7 +211,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M3_RoleThatUsersHaveIsNotDeleted()
+        public void RoleThatUsersHaveIsNotDeleted()
         {
             int idRole = Db.Insert("Role", "idRole", new Dictionary<string, object> { { "name", "Pouzita " + unique } });
             Db.Insert("[User]", "idUser", new Dictionary<string, object> { { "nameLogin", "a" + unique }, { "password", "x" }, { "idRole", idRole } });
@@ -228,7 +228,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M4_UsersRoleIsChanged()
+        public void UsersRoleIsChanged()
         {
             int idUser = Db.Insert("[User]", "idUser", new Dictionary<string, object> { { "nameLogin", "r" + unique }, { "password", "x" }, { "idRole", 1 }, { "name", "Eva" }, { "surname", "Malá" } });
             Form form;
@@ -251,7 +251,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M5_NewUserNeedsNameAndPasswordAndAppearsInTheGrid()
+        public void NewUserNeedsNameAndPasswordAndAppearsInTheGrid()
         {
             Form form;
             UCUzivatel uc = Show<UCUzivatel>("Uživatel", out form);

@@ -68,7 +68,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P1_LoginRecordsTheLoginAndClosingStampsTheLogout()
+        public void LoginRecordsTheLoginAndClosingStampsTheLogout()
         {
             bool prihlasen = false;
             Ui.WithDialogs(() => prihlasen = Pruzkumnik.Program.LogIn(), delegate(Form f)
@@ -94,7 +94,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P1_WrongPasswordIsRefused()
+        public void WrongPasswordIsRefused()
         {
             FrmLogin frm = new FrmLogin(Db.Manager(), 2);
             frm.Show();
@@ -106,7 +106,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P2_P3_ButtonsShowTheBranchAndModulesOpenOnceInATab()
+        public void ButtonsShowTheBranchAndModulesOpenOnceInATab()
         {
             FrmPruzkumnik frm = new FrmPruzkumnik();
             frm.Show();
@@ -145,7 +145,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P3_ModuleWithAnApplicationStartsIt()
+        public void ModuleWithAnApplicationStartsIt()
         {
             string soubor = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Db.Insert("Modul", "idModul", new Dictionary<string, object> { { "idParent", 0 }, { "nameModul", "Spustit" }, { "orderModul", 9 }, { "nameApplication", "touch" }, { "parametersApp", soubor } });
@@ -162,7 +162,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P4_FilterRowFiltersByPrefixAndHeaderSorts()
+        public void FilterRowFiltersByPrefixAndHeaderSorts()
         {
             string prefix = "F" + Guid.NewGuid().ToString("N").Substring(0, 6);
             NewZbozi(prefix + " A");
@@ -213,7 +213,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P4_WidthAndOptimalWidthFollowBetweenHeaderAndGrid()
+        public void WidthAndOptimalWidthFollowBetweenHeaderAndGrid()
         {
             NewZbozi("Velmi dlouhý název zboží, který se do výchozí šířky sloupce nevejde");
             Form form;
@@ -233,7 +233,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P4_SelectionByIdSurvivesAReload()
+        public void SelectionByIdSurvivesAReload()
         {
             int id = NewZbozi("Vybrany");
             Form form;
@@ -249,7 +249,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P5_EditLocksSavesAndUnlocks()
+        public void EditLocksSavesAndUnlocks()
         {
             int id = NewZbozi("Puvodni");
             NewZbozi("Dalsi");
@@ -284,7 +284,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P5_RowLockedElsewhereRefusesTheEdit()
+        public void RowLockedElsewhereRefusesTheEdit()
         {
             int id = NewZbozi("Zamceny");
             Form form;
@@ -311,7 +311,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P5_TableWithoutLockColumnIsReadOnly()
+        public void TableWithoutLockColumnIsReadOnly()
         {
             Form form;
             UCSpravceDat uc = Open("select idMesto, nazev, obyvatel from Mesto", 3, out form);
@@ -324,7 +324,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P6_NewRowAndDeleteRows()
+        public void NewRowAndDeleteRows()
         {
             Form form;
             UCSpravceDat uc = OpenZbozi(out form);
@@ -353,7 +353,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P6_DeleteEmptiesSelectedCellsButNotTheId()
+        public void DeleteEmptiesSelectedCellsButNotTheId()
         {
             int id = NewZbozi("Vymazat");
             Form form;
@@ -374,7 +374,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P7_RightsOfTheRoleDisableButtons()
+        public void RightsOfTheRoleDisableButtons()
         {
             int idRole = Db.Insert("Role", "idRole", new Dictionary<string, object> { { "name", "Omezena" } });
             Db.Insert("Rights", "idRights", new Dictionary<string, object> { { "idRole", idRole }, { "idModul", 2 }, { "visible", true }, { "adding", false }, { "edit", true }, { "remove", false }, { "printing", false }, { "specialFiltration", false } });
@@ -401,7 +401,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P8_P9_TiskShowsThePreviewAndFiltrOpensItsDialog()
+        public void TiskShowsThePreviewAndFiltrOpensItsDialog()
         {
             Form form;
             UCSpravceDat uc = OpenZbozi(out form);
@@ -423,7 +423,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P10_AktualizovatAsksWhenTabsAreOpen()
+        public void AktualizovatAsksWhenTabsAreOpen()
         {
             FrmPruzkumnik frm = new FrmPruzkumnik();
             frm.Show();
@@ -445,7 +445,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P10_ManazerStartsTheManagerWithThisConnection()
+        public void ManazerStartsTheManagerWithThisConnection()
         {
             typeof(Pruzkumnik.Program).GetField("connectionString", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, Db.ConnectionString);
             string cwd = Environment.CurrentDirectory;
