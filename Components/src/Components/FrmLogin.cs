@@ -57,7 +57,6 @@ namespace Components
 				sqlManager.Select(sql, ref dtUser, dictParameters);
 				if (dtUser.Rows.Count > 0)
 				{
-					prihlaseni = true;
 					user.IdUser = Common.GetInt(dtUser.Rows[0]["idUser"]);
 					user.IdRole = Common.GetInt(dtUser.Rows[0]["IdRole"]);
 
