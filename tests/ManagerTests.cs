@@ -178,16 +178,20 @@ namespace Tests
             DataTable dt = (DataTable)gridPrava.DataSource;
             dt.Rows[zbozi]["visible"] = true;
             dt.Rows[zbozi]["edit"] = true;
-            Assert.Single(Ui.Answering(DialogResult.OK, () => Ui.Field<Button>(prava, "btnUlozit").PerformClick()));
-            DataTable rights = Db.Query("select idRights, visible, edit, adding from Rights where idRole = @value", idRole);
-            Assert.Equal(1, rights.Rows.Count);
+            int mesta = RowOf(gridPrava, "nameModul", "Města");
+            gridPrava.CurrentCell = gridPrava["visible", mesta];
+            Ui.Raise(gridPrava, "OnCellContentClick", new DataGridViewCellEventArgs(gridPrava.CurrentCell.ColumnIndex, mesta));
+            Assert.Equal(2, Ui.Answering(DialogResult.OK, () => Ui.Field<Button>(prava, "btnUlozit").PerformClick()).Count);
+            DataTable rights = Db.Query("select idRights, visible, edit, adding from Rights where idRole = @value order by idModul", idRole);
+            Assert.Equal(2, rights.Rows.Count);
             Assert.Equal(true, rights.Rows[0]["visible"]);
             Assert.Equal(false, rights.Rows[0]["adding"]);
+            Assert.Equal(true, rights.Rows[1]["visible"]);
 
             dt.Rows[zbozi]["edit"] = false;
             Assert.Single(Ui.Answering(DialogResult.OK, () => Ui.Field<Button>(prava, "btnUlozit").PerformClick()));
-            rights = Db.Query("select idRights, edit from Rights where idRole = @value", idRole);
-            Assert.Equal(1, rights.Rows.Count);
+            rights = Db.Query("select idRights, edit from Rights where idRole = @value order by idModul", idRole);
+            Assert.Equal(2, rights.Rows.Count);
             Assert.Equal(false, rights.Rows[0]["edit"]);
 
             Ui.Field<Button>(prava, "btnAktualizovat").PerformClick();

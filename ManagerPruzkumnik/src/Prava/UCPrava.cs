@@ -149,6 +149,9 @@ namespace ManagerPruzkumnik.Prava
                 this.Cursor = Cursors.WaitCursor;
                 List<DataRow> modifRows = new List<DataRow>();
 
+                // A tick in the current row is still pending in the grid; it is committed first.
+                gridPrava.EndEdit();
+
                 // Modified rows are collected first because AcceptChanges inside the save loop
                 // changes row state during the pass.
                 foreach (DataRow dr in dtTbRightsFull.Rows)
