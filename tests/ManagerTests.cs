@@ -211,6 +211,9 @@ namespace Tests
             Assert.Equal(0L, Db.Count("Role", "idRole", idRole));
             Assert.Equal(0L, Db.Count("Rights", "idRole", idRole));
             Assert.Equal(-1, RowOf(gridRole, "idRole", idRole.ToString()));
+            Assert.False(gridRole.Columns["idRole"].Visible);
+            Assert.False(gridRole.Columns["notes"].Visible);
+            Assert.False(prava.Visible);
             form.Close();
         }
 

@@ -49,11 +49,14 @@ namespace ManagerPruzkumnik.Prava
                 gridRole.SelectionChanged += new EventHandler(gridRole_SelectionChanged);
 
                 // Selecting the restored row raises SelectionChanged itself. Without an id to
-                // restore, the handler is called directly so the rights panel follows the row the
-                // binding selected.
+                // restore, or when that role is no longer in the grid (deleted), the handler is
+                // called directly so the rights panel follows the row the binding selected.
+                int indexFind = -1;
                 if (gridRole.Rows.Count > 0 && idRoleFind != null)
+                    indexFind = Common.FindIndexGridRowById(gridRole, idRoleFind, "idRole");
+
+                if (indexFind >= 0)
                 {
-                    int indexFind = Common.FindIndexGridRowById(gridRole, idRoleFind, "idRole");
                     gridRole.Rows[indexFind].Selected = true;
                 }
                 // provést selection changed i když se neprovede
